@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using eadfinal.Models;
+
+namespace eadfinal.Models
+{
+    public class ReservationRepository:IReservationRepository
+    {
+        public List<ticket> ViewReservation()
+        {
+            
+            using (Database1Entities db = new Database1Entities())
+            {
+                List<ticket> res = db.tickets.Select(x => x).ToList();
+                return res;
+            }
+            
+        }
+        public List<ticket> DeleteReservation()
+        {
+
+            using (Database1Entities db = new Database1Entities())
+            {
+                List<ticket> res = db.tickets.Select(x => x).ToList();
+                return res;
+            }
+
+        }
+        public void onDelete(int Id)
+        {
+            using (Database1Entities db = new Database1Entities())
+            {
+                
+                    var res = db.tickets.Where(x => x.Id == Id).ToList();
+                    db.tickets.Remove(res[0]);
+
+                    db.SaveChanges();
+                
+
+            }
+        }
+    }
+}

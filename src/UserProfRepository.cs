@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using eadfinal.Models;
+namespace eadfinal.Models
+{
+    public class UserProfRepository:IUserProfRepository
+    {
+        public List<user> EditProfie(string s)
+        {
+            using (Database1Entities db = new Database1Entities())
+            {
+                List<user> prof = db.users.Where(x => x.userName == s).ToList();
+
+                return prof;
+            }
+            
+        }
+
+        public void update(user s)
+        {
+            using (Database1Entities db = new Database1Entities()) 
+           
+                {
+                                        var UserEdit = db.users.First(y => y.Id == s.Id);
+                                        UserEdit.name = s.name;
+                                        UserEdit.password = s.password;
+                                        UserEdit.image = s.image;
+                    UserEdit.email = s.email;
+                    db.SaveChanges();
+                                      
+                };
+            
+        }
+        public List<user> viewProfile(string s)
+        {
+            using (Database1Entities db = new Database1Entities())
+            {
+                List<user> prof = db.users.Where(x => x.userName == s).ToList();
+
+                return prof;
+            }
+        }
+
+        public List<history> viewHistory(string s)
+        {
+            using (Database1Entities db = new Database1Entities())
+            {
+                var prof1 = from x in db.tickets join a in db.movies on x.sheduleId equals a.Id where x.custumerName == s select new history { t = x, m = a };
+                List<history> prof = prof1.Select(x=> x).ToList();
+                return prof;
+
+            }
+        }
+    }
+}

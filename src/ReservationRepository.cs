@@ -33,7 +33,7 @@ namespace eadfinal.Models
             {
                 
                     var res = db.tickets.Where(x => x.Id == Id).ToList();
-                    db.tickets.Remove(res[0]);
+                    db.tickets.RemoveRange(res);
 
                     db.SaveChanges();
                 

@@ -39,7 +39,7 @@ namespace eadfinal.Models
             using (Database1Entities db = new Database1Entities())
             {
                 var ans = db.movies.Where(x => x.Id == id).ToList();
-                db.movies.Remove(ans[0]);
+                db.movies.RemoveRange(ans);
                 db.SaveChanges();
             }
         }

@@ -41,7 +41,7 @@ namespace eadfinal.Models
             {
 
                 var res = db.users.Where(x => x.Id == Id).ToList();
-                db.users.Remove(res[0]);
+                db.users.RemoveRange(res);
 
                 db.SaveChanges();
 

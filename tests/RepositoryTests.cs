@@ -55,6 +55,7 @@ namespace eadfinal.Tests
             Assert.Contains(repo.deleteShedule(), m => m.Id == second.Id);
 
             repo.onDelete(first.Id);
+            repo.onDelete(first.Id);
 
             Assert.DoesNotContain(repo.ViewSchedule(), m => m.Id == first.Id);
             Assert.Contains(repo.deleteShedule(), m => m.Id == second.Id);
@@ -70,6 +71,7 @@ namespace eadfinal.Tests
             Assert.Contains(repo.ViewReservation(), t => t.Id == gone.Id && t.sheduleId == show.Id);
             Assert.Contains(repo.DeleteReservation(), t => t.Id == kept.Id);
 
+            repo.onDelete(gone.Id);
             repo.onDelete(gone.Id);
 
             Assert.DoesNotContain(repo.ViewReservation(), t => t.Id == gone.Id);
@@ -106,6 +108,7 @@ namespace eadfinal.Tests
             Assert.Equal((u.Id, "new", "New Name", "new@b.c"), (saved.Id, saved.password, saved.name, saved.email));
             Assert.Empty(repo.searchById(u.userName));
 
+            repo.onDelete(u.Id);
             repo.onDelete(u.Id);
 
             Assert.DoesNotContain(repo.ViewUser(), x => x.Id == u.Id);

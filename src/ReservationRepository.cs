@@ -12,8 +12,7 @@ namespace eadfinal.Models
             
             using (Database1Entities db = new Database1Entities())
             {
-                List<ticket> res = db.tickets.Select(x => x).ToList();
-                return res;
+                return db.tickets.ToList();
             }
             
         }
@@ -22,8 +21,7 @@ namespace eadfinal.Models
 
             using (Database1Entities db = new Database1Entities())
             {
-                List<ticket> res = db.tickets.Select(x => x).ToList();
-                return res;
+                return db.tickets.ToList();
             }
 
         }

@@ -11,7 +11,7 @@ namespace eadfinal.Models
             List<movy> ans;
             using (Database1Entities db = new Database1Entities())
             {
-                 ans = db.movies.Select(x => x).ToList();
+                 ans = db.movies.ToList();
             }
             return ans;
         }
@@ -29,7 +29,7 @@ namespace eadfinal.Models
                 List<movy> ans;
                 using (Database1Entities db = new Database1Entities())
                 {
-                    ans = db.movies.Select(x => x).ToList();
+                    ans = db.movies.ToList();
                 }
                 return ans;
             }

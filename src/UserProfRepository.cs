@@ -10,9 +10,7 @@ namespace eadfinal.Models
         {
             using (Database1Entities db = new Database1Entities())
             {
-                List<user> prof = db.users.Where(x => x.userName == s).ToList();
-
-                return prof;
+                return db.users.Where(x => x.userName == s).ToList();
             }
             
         }
@@ -36,9 +34,7 @@ namespace eadfinal.Models
         {
             using (Database1Entities db = new Database1Entities())
             {
-                List<user> prof = db.users.Where(x => x.userName == s).ToList();
-
-                return prof;
+                return db.users.Where(x => x.userName == s).ToList();
             }
         }
 
@@ -46,9 +42,8 @@ namespace eadfinal.Models
         {
             using (Database1Entities db = new Database1Entities())
             {
-                var prof1 = from x in db.tickets join a in db.movies on x.sheduleId equals a.Id where x.custumerName == s select new history { t = x, m = a };
-                List<history> prof = prof1.Select(x=> x).ToList();
-                return prof;
+                var bookings = from x in db.tickets join a in db.movies on x.sheduleId equals a.Id where x.custumerName == s select new history { t = x, m = a };
+                return bookings.ToList();
 
             }
         }

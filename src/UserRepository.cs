@@ -11,8 +11,7 @@ namespace eadfinal.Models
             using (Database1Entities db = new Database1Entities())
             {
                
-                    List<user> user = db.users.Where(x => x.userName == id).ToList();
-                    return user;
+                    return db.users.Where(x => x.userName == id).ToList();
             }
         }
         public List<user> ViewUser()
@@ -20,8 +19,7 @@ namespace eadfinal.Models
 
             using (Database1Entities db = new Database1Entities())
             {
-                List<user> res = db.users.Select(x => x).ToList();
-                return res;
+                return db.users.ToList();
             }
 
         }
@@ -30,8 +28,7 @@ namespace eadfinal.Models
 
             using (Database1Entities db = new Database1Entities())
             {
-                List<user> res = db.users.Select(x => x).ToList();
-                return res;
+                return db.users.ToList();
             }
 
         }
@@ -57,8 +54,7 @@ namespace eadfinal.Models
             {
                 using (Database1Entities db = new Database1Entities())
                 {
-                    var res = db.users.Where(x => x.Id == Id).ToList();
-                    return res;
+                    return db.users.Where(x => x.Id == Id).ToList();
 
                 }
                     }
@@ -82,8 +78,7 @@ namespace eadfinal.Models
             {
                 using (Database1Entities db = new Database1Entities())
                 {
-                    List<user> res = db.users.Select(x => x).ToList();
-                    return res;
+                    return db.users.ToList();
                 }
             }
     

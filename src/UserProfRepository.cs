@@ -27,7 +27,7 @@ namespace eadfinal.Models
                     UserEdit.email = s.email;
                     db.SaveChanges();
                                       
-                };
+                }
             
         }
         public List<user> viewProfile(string s)

@@ -50,14 +50,10 @@ namespace eadfinal.Models
 
         public List<user> onEdit(int Id)
         {
-            
+            using (Database1Entities db = new Database1Entities())
             {
-                using (Database1Entities db = new Database1Entities())
-                {
-                    return db.users.Where(x => x.Id == Id).ToList();
-
-                }
-                    }
+                return db.users.Where(x => x.Id == Id).ToList();
+            }
         }
         
             public void update(user s)
